@@ -340,6 +340,7 @@ namespace PDFExtractor
             this.btnExtractIndividual.TabIndex = 28;
             this.btnExtractIndividual.Text = "Extract Individual Image(s)";
             this.btnExtractIndividual.UseVisualStyleBackColor = true;
+            this.btnExtractIndividual.Click += new System.EventHandler(this.btnExtractIndividual_Click);
             // 
             // cbCloseAfterExtract
             // 

@@ -171,7 +171,7 @@ namespace PDFExtractor
         {
             if (cbOpenFolder.Checked)
             {
-                System.Diagnostics.Process.Start(txtOutputFolder.Text);
+                System.Diagnostics.Process.Start("explorer.exe", "\"" + txtOutputFolder.Text + "\"");
             }
         }
 
@@ -337,7 +337,7 @@ namespace PDFExtractor
                 statusStrip1.Refresh();
 
                 // gs arguments
-                string theCommand = "-sDEVICE=jpeg -o\"" + destFolder.Replace("\"", "") + "\"\\\"" + sourceFileName.Replace("\"", "") + "\"_%d.jpg " + gsSwitches + "\"" + sourcePDF.Replace("\"", "") + "\"";
+                string theCommand = "-sDEVICE=jpeg -o\"" + destFolder.Replace("\"", "") + "\\" + sourceFileName.Replace("\"", "") + "_%d.jpg\" " + gsSwitches + "\"" + sourcePDF.Replace("\"", "") + "\"";
 
                 System.Diagnostics.Process gsProc = new System.Diagnostics.Process();
                 gsProc.StartInfo.UseShellExecute = false;
