@@ -225,10 +225,11 @@ namespace PDFExtractor
                 {
                     return;
                 }
+                PdfReader reader = null;
                 try
                 {
 
-                    PdfReader reader = new PdfReader(sourcePDF);
+                    reader = new PdfReader(sourcePDF);
 
                     // XrefSize is the number of cross-reference entries. Each index below it is
                     // tried, and entries that are null or not streams are skipped.
@@ -285,9 +286,15 @@ namespace PDFExtractor
                                         // save the file to the output folder using the base filename (without extension) as the basename and 
                                         // count as the filename suffix. Get the file extension from PdfImageObject
                                         fs = new FileStream(destFolder + "\\" + sourceFileName + count + "." + pdfimg.GetFileType(), FileMode.Create);
-                                        fs.Write(img, 0, img.Length);
-                                        fs.Flush();
-                                        fs.Close();
+                                        try
+                                        {
+                                            fs.Write(img, 0, img.Length);
+                                            fs.Flush();
+                                        }
+                                        finally
+                                        {
+                                            fs.Close();
+                                        }
                                         extracted = true;
                                     }
                                 }
@@ -304,6 +311,13 @@ namespace PDFExtractor
                         ExtractFullPage(sourceFileName, sourcePDF, destFolder);
                     }
 
+                }
+                finally
+                {
+                    if (reader != null)
+                    {
+                        reader.Close();
+                    }
                 }
                 // This runs after both success and failure, so it reports how many images were
                 // saved before any error.

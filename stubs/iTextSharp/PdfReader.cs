@@ -31,5 +31,10 @@ namespace iTextSharp.text.pdf
         {
             return PdfObject.Wrap(reader.GetPdfObject(idx));
         }
+
+        public void Close()
+        {
+            reader.Close();
+        }
     }
 }
