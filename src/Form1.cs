@@ -249,10 +249,10 @@ namespace PDFExtractor
                         if (pdfobj != null && pdfobj.IsStream())
                         {
                             //cast to pdfstream object so we can operate on it
-                            PRStream pdfStrem = (PRStream)pdfobj;
+                            PRStream pdfStream = (PRStream)pdfobj;
 
                             // check if the xref object is an image
-                            PdfObject subType = pdfStrem.Get(PdfName.SUBTYPE);
+                            PdfObject subType = pdfStream.Get(PdfName.SUBTYPE);
 
                             // Subtypes are compared by their string form, so only streams whose
                             // /Subtype is /Image are considered.
@@ -269,7 +269,7 @@ namespace PDFExtractor
                                 if (width >= numMinSize.Value & height >= numMinSize.Value)
                                 {
                                     // valid image get the pdfimageobject object from the pdfstream
-                                    PdfImageObject pdfimg = new PdfImageObject(pdfStrem);
+                                    PdfImageObject pdfimg = new PdfImageObject(pdfStream);
 
 
                                     byte[] img = pdfimg.GetImageAsBytes();
