@@ -260,9 +260,8 @@ namespace PDFExtractor
                             {
                                 //valid image get its width and height and check that it meets minimum size
 
-                                PdfDictionary dict = (PdfDictionary)pdfobj;
-                                int width = int.Parse(dict.Get(PdfName.WIDTH).ToString());
-                                int height = int.Parse(dict.Get(PdfName.HEIGHT).ToString());
+                                int width = int.Parse(pdfStream.Get(PdfName.WIDTH).ToString());
+                                int height = int.Parse(pdfStream.Get(PdfName.HEIGHT).ToString());
                                 // Both width and height must reach numMinSize. The
                                 // non-short-circuit & still means "both", with no side effects to
                                 // worry about.
